@@ -165,7 +165,7 @@ namespace htmlbookmaker
 
 			// The style1 rule takes its font size from listBox5 and its colour from listBox4. The
 			// span opened by head12 applies it to the body text.
-			string head14 = "<style type=\"text/css\"><!--.style1 {font-family: "+ listBox9.Text +";font-size: " + listBox5.Text + ";color: " + listBox4.Text + ";:font-weight: " + listBox10.Text + ";}--></style>";
+			string head14 = "<style type=\"text/css\"><!--.style1 {font-family: "+ listBox9.Text +";font-size: " + listBox5.Text + ";color: " + listBox4.Text + ";font-weight: " + listBox10.Text + ";}--></style>";
 			
 
 			
@@ -220,7 +220,7 @@ namespace htmlbookmaker
 				this.Hide(); 
 				// Clears any earlier preview. A missing file is not an error, but a missing test
 				// folder throws; the catch then shows the message and Form4 is not opened.
-				File.Delete("test\\test.html");
+				File.Delete("test/test.html");
 				Form4 sc = new Form4();
 				sc.ShowDialog();
 				
@@ -338,7 +338,7 @@ namespace htmlbookmaker
 				
 				// This must run before writing. The writer below opens in append mode, so a
 				// leftover preview would otherwise come before the new page in the same file.
-				File.Delete("test\\test.html");
+				File.Delete("test/test.html");
 
 
 
@@ -375,7 +375,7 @@ namespace htmlbookmaker
 			
 				// This is left open on purpose. head15 adds .style2 and closes the comment and
 				// style tag, so head14 and head15 must stay adjacent and in this order.
-				string head14 = "<style type=\"text/css\"><!--.style1 {font-family: "+ listBox9.Text +";font-size: " + listBox5.Text + ";color: " + listBox4.Text + ";:font-weight: " + listBox10.Text + "; ";
+				string head14 = "<style type=\"text/css\"><!--.style1 {font-family: "+ listBox9.Text +";font-size: " + listBox5.Text + ";color: " + listBox4.Text + ";font-weight: " + listBox10.Text + ";} ";
 				string head15 = ".style2 {color: #0000FF}--></style>";
 				// An empty link box gives href="", which points at the page itself.
 				string backnext = "<p align=\"right\" class=\"style3 style4\"><strong><a href=\"" + textBox3.Text + "\" target=\"_self\">Back</a>&lt;&lt;&lt;&gt;&gt;<a href=\"" + textBox4.Text + "\" target=\"_self\">Next</a></strong></p>";
@@ -405,7 +405,7 @@ namespace htmlbookmaker
 				
 				// This relative path is resolved against the current working directory, as is the
 				// delete above.
-				StreamWriter asstream=new StreamWriter("test\\test.html",true); 
+				StreamWriter asstream=new StreamWriter("test/test.html",true); 
 				asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+array+"</span></div>"+backnext+head10+head8 );     
 				asstream.Flush(); 
 				asstream.Close();
@@ -465,7 +465,7 @@ namespace htmlbookmaker
 			
 			
 			
-			string head14 = "<style type=\"text/css\"><!--.style1 {font-family: "+ listBox9.Text +";font-size: " + listBox5.Text + ";color: " + listBox4.Text + ";:font-weight: " + listBox10.Text + "; ";
+			string head14 = "<style type=\"text/css\"><!--.style1 {font-family: "+ listBox9.Text +";font-size: " + listBox5.Text + ";color: " + listBox4.Text + ";font-weight: " + listBox10.Text + ";} ";
 			string head15 = ".style2 {color: #0000FF}--></style>";
 			string backnext = "<p align=\"right\" class=\"style2 \"><strong><a href=\"" + textBox3.Text + "\" target=\"_self\">Back</a>&lt;&lt;&lt;&gt;&gt;<a href=\"" + textBox4.Text + "\" target=\"_self\">Next</a></strong></p>";
 						

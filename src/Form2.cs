@@ -65,7 +65,7 @@ namespace htmlbookmaker
 
 			// Removes Form1's preview file. A missing file is ignored, but a missing test folder
 			// throws, and nothing here catches it.
-			File.Delete("test\\test.html");
+			File.Delete("test/test.html");
 
 
 

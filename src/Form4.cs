@@ -172,7 +172,7 @@ namespace  htmlbookmaker
 
 
 			// Unlike Form1, the size comes from listBox11 and the colour from listBox12.
-			string head14 = "<style type=\"text/css\"><!--.style1 {font-family: "+ listBox9.Text +";font-size: " + listBox11.Text + ";color: " + listBox12.Text + ";:font-weight: " + listBox10.Text + ";}--></style>";
+			string head14 = "<style type=\"text/css\"><!--.style1 {font-family: "+ listBox9.Text +";font-size: " + listBox11.Text + ";color: " + listBox12.Text + ";font-weight: " + listBox10.Text + ";}--></style>";
 
 
 			
