@@ -121,9 +121,19 @@ namespace htmlbookmaker.Tests
 			return main;
 		}
 
-		private static void Choose(Form form, string list, string item)
+		/// <summary>
+		/// Types each value into the named box, or picks it in the named list.
+		/// </summary>
+		private static void Set(Form form, params string[] fieldsAndValues)
 		{
-			Get<ListBox>(form, list).SelectedItem = item;
+			for (int i = 0; i < fieldsAndValues.Length; i += 2)
+			{
+				Control control = Get<Control>(form, fieldsAndValues[i]);
+				if (control is ListBox list)
+					list.SelectedItem = fieldsAndValues[i + 1];
+				else
+					control.Text = fieldsAndValues[i + 1];
+			}
 		}
 
 		private static void Click(Form form, string item)
@@ -148,9 +158,7 @@ namespace htmlbookmaker.Tests
 			page.Show();
 			foreach (string empty in new[] { "textBox3", "textBox4" })
 			{
-				Get<TextBox>(page, "textBox3").Text = "a.htm";
-				Get<TextBox>(page, "textBox4").Text = "Home";
-				Get<TextBox>(page, empty).Text = "";
+				Set(page, "textBox3", "a.htm", "textBox4", "Home", empty, "");
 				string said = null;
 				Answer(Get<Button>(page, "button1").PerformClick, box =>
 				{
@@ -168,21 +176,11 @@ namespace htmlbookmaker.Tests
 		{
 			Form4 page = new Form4();
 			page.Show();
-			Get<TextBox>(page, "textBox1").Text = "My links";
-			Get<TextBox>(page, "textBox2").Text = "Favourites";
-			Choose(page, "listBox1", "White");
-			Choose(page, "listBox2", "Red");
-			Choose(page, "listBox3", "4");
-			Choose(page, "listBox6", "center");
-			Choose(page, "listBox9", "Verdana");
-			Choose(page, "listBox10", "bold");
-			Choose(page, "listBox11", "12px");
-			Choose(page, "listBox12", "Blue");
+			Set(page, "textBox1", "My links", "textBox2", "Favourites", "listBox1", "White", "listBox2", "Red", "listBox3", "4",
+				"listBox6", "center", "listBox9", "Verdana", "listBox10", "bold", "listBox11", "12px", "listBox12", "Blue");
 			foreach (string[] link in new[] { new[] { "a.htm", "Home", "left" }, new[] { "b.htm", "Next page", "right" } })
 			{
-				Get<TextBox>(page, "textBox3").Text = link[0];
-				Get<TextBox>(page, "textBox4").Text = link[1];
-				Choose(page, "listBox7", link[2]);
+				Set(page, "textBox3", link[0], "textBox4", link[1], "listBox7", link[2]);
 				Get<Button>(page, "button1").PerformClick();
 				Assert.Equal("", Get<TextBox>(page, "textBox3").Text + Get<TextBox>(page, "textBox4").Text);
 			}
@@ -203,20 +201,9 @@ namespace htmlbookmaker.Tests
 		private static Form1 FillMain()
 		{
 			Form1 main = OpenMain();
-			Get<TextBox>(main, "textBox1").Text = "Chapter 1";
-			Get<TextBox>(main, "textBox2").Text = "Part one";
-			Get<TextBox>(main, "textBox3").Text = "a.htm";
-			Get<TextBox>(main, "textBox4").Text = "c.htm";
-			Get<RichTextBox>(main, "richTextBox2").Text = "Hello there\nSecond line";
-			Choose(main, "listBox1", "Black");
-			Choose(main, "listBox2", "Red");
-			Choose(main, "listBox3", "3");
-			Choose(main, "listBox6", "center");
-			Choose(main, "listBox9", "Verdana");
-			Choose(main, "listBox10", "bold");
-			Choose(main, "listBox5", "14px");
-			Choose(main, "listBox4", "Yellow");
-			Choose(main, "listBox7", "right");
+			Set(main, "textBox1", "Chapter 1", "textBox2", "Part one", "textBox3", "a.htm", "textBox4", "c.htm", "richTextBox2", "Hello there\nSecond line",
+				"listBox1", "Black", "listBox2", "Red", "listBox3", "3", "listBox6", "center", "listBox9", "Verdana", "listBox10", "bold",
+				"listBox5", "14px", "listBox4", "Yellow", "listBox7", "right");
 			return main;
 		}
 
@@ -252,7 +239,7 @@ namespace htmlbookmaker.Tests
 			Form1 main = FillMain();
 			foreach (string text in new[] { "First draft", "Second draft" })
 			{
-				Get<RichTextBox>(main, "richTextBox2").Text = text;
+				Set(main, "richTextBox2", text);
 				// Mono cannot hand the file on to a browser; the code shows its message.
 				Answer(() => Click(main, "menuItem23"), box => box.Close());
 			}
@@ -269,10 +256,10 @@ namespace htmlbookmaker.Tests
 			RichTextBox body = Get<RichTextBox>(main, "richTextBox2");
 			MethodInfo mouseUp = typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance);
 			object[] release = { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) };
-			Choose(main, "listBox1", "Blue");
+			Set(main, "listBox1", "Blue");
 			mouseUp.Invoke(Get<ListBox>(main, "listBox1"), release);
 			Assert.Equal(Color.Blue.ToArgb(), body.BackColor.ToArgb());
-			Choose(main, "listBox4", "Red");
+			Set(main, "listBox4", "Red");
 			Assert.Equal(Color.Red.ToArgb(), body.ForeColor.ToArgb());
 			body.ForeColor = Color.Black;
 			mouseUp.Invoke(Get<ListBox>(main, "listBox4"), release);
