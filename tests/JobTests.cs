@@ -52,23 +52,23 @@ namespace htmlbookmaker.Tests
 		private static void Answer(Action act, params Action<Form>[] answers)
 		{
 			List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
-			List<Form> answered = new List<Form>();
+			Form answered = null;
 			List<string> errors = new List<string>();
 			int next = 0;
 			Timer timer = new Timer { Interval = 300 };
 			timer.Tick += delegate
 			{
-				foreach (Form open in answered.Where(f => f.Visible).ToList())
+				if (answered != null && answered.Visible)
 				{
-					errors.Add("still open: " + open.Text);
-					open.Close();
+					errors.Add("still open: " + answered.Text);
+					answered.Close();
 				}
-				answered.Clear();
+				answered = null;
 				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !seen.Contains(f));
 				if (dialog == null)
 					return;
 				seen.Add(dialog);
-				answered.Add(dialog);
+				answered = dialog;
 				try
 				{
 					answers[next++](dialog);
