@@ -190,7 +190,7 @@ namespace htmlbookmaker
 
 			
 			
-			StreamWriter asstream=new StreamWriter(f1.FileName,true); 
+			StreamWriter asstream=new StreamWriter(f1.FileName,false); 
 			// Order matters here. The style must sit inside HEAD before head5 closes it, and the
 			// span closes before the div, which closes before BODY.
 			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+array+"</span></div>"+head10+head8 );     
@@ -373,7 +373,7 @@ namespace htmlbookmaker
 			
 			
 			
-				// This is left open on purpose. head15 adds .style2 and closes the comment and
+				// The style tag is left open on purpose. head15 adds .style2 and closes the comment and
 				// style tag, so head14 and head15 must stay adjacent and in this order.
 				string head14 = "<style type=\"text/css\"><!--.style1 {font-family: "+ listBox9.Text +";font-size: " + listBox5.Text + ";color: " + listBox4.Text + ";font-weight: " + listBox10.Text + ";} ";
 				string head15 = ".style2 {color: #0000FF}--></style>";
@@ -497,7 +497,7 @@ namespace htmlbookmaker
 			
 
 			
-			StreamWriter asstream=new StreamWriter(f1.FileName,true); 
+			StreamWriter asstream=new StreamWriter(f1.FileName,false); 
 			// The back/next links follow the closed div, so they sit below the body text, right
 			// aligned.
 			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+array+"</span></div>"+backnext+head10+head8 );     

@@ -58,13 +58,15 @@ namespace htmlbookmaker.Tests
 			Timer timer = new Timer { Interval = 300 };
 			timer.Tick += delegate
 			{
-				if (answered != null && answered.Visible)
+				// A window that the last one opened, as the Save dialog opens its overwrite prompt,
+				// is answered first.
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !seen.Contains(f));
+				if (dialog == null && answered != null && answered.Visible)
 				{
 					errors.Add("still open: " + answered.Text);
 					answered.Close();
 				}
 				answered = null;
-				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !seen.Contains(f));
 				if (dialog == null)
 					return;
 				seen.Add(dialog);
@@ -97,8 +99,17 @@ namespace htmlbookmaker.Tests
 			return dialog =>
 			{
 				All(dialog).OfType<ComboBox>().First(c => c.Text == "").Text = path;
-				All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+				// Clicked after this tick, so the timer can answer a prompt that the click opens.
+				dialog.BeginInvoke((MethodInvoker)All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick);
 			};
+		}
+
+		/// <summary>
+		/// Answers the prompt that asks whether to overwrite the file chosen.
+		/// </summary>
+		private static void Overwrite(Form prompt)
+		{
+			All(prompt).OfType<Button>().First(b => b.Text == "OK").PerformClick();
 		}
 
 		private static void Cancel(Form dialog)
@@ -188,9 +199,10 @@ namespace htmlbookmaker.Tests
 			Assert.Equal(new object[] { "Home", "Next page" }, Get<ListBox>(page, "listBox5").Items.Cast<object>());
 
 			string path = Path.Combine(dir, "links.html");
+			File.WriteAllText(path, "old page");
 			Answer(Get<Button>(page, "button2").PerformClick, Cancel);
-			Assert.False(File.Exists(path));
-			Answer(Get<Button>(page, "button2").PerformClick, SaveAs(path));
+			Assert.Equal("old page", File.ReadAllText(path));
+			Answer(Get<Button>(page, "button2").PerformClick, SaveAs(path), Overwrite);
 			Assert.Equal("<HTML><HEAD><TITLE>My links</TITLE><style type=\"text/css\"><!--.style1 {font-family: Verdana;font-size: 12px;color: Blue;font-weight: bold;}--></style></HEAD>"
 				+ "<BODY bgcolor=White><p align=center><Font color=Red size=4>Favourites</FONT>"
 				+ "<p align=\"left\" class=\"style1 \"><strong><a href=\"a.htm\" target=\"_self\" class=\"style1\">Home</a></strong></p><br>\n"
@@ -215,9 +227,10 @@ namespace htmlbookmaker.Tests
 		{
 			Form1 main = FillMain();
 			string path = Path.Combine(dir, "page.html");
+			File.WriteAllText(path, "old page");
 			Answer(() => Click(main, "menuItem3"), Cancel);
-			Assert.False(File.Exists(path));
-			Answer(() => Click(main, "menuItem3"), SaveAs(path));
+			Assert.Equal("old page", File.ReadAllText(path));
+			Answer(() => Click(main, "menuItem3"), SaveAs(path), Overwrite);
 			Assert.Equal("<HTML><HEAD><TITLE>Chapter 1</TITLE><style type=\"text/css\"><!--.style1 {font-family: Verdana;font-size: 14px;color: Yellow;font-weight: bold;}--></style>"
 				+ Body + "</BODY></HTML>" + Environment.NewLine, File.ReadAllText(path));
 		}
@@ -227,7 +240,8 @@ namespace htmlbookmaker.Tests
 		{
 			Form1 main = FillMain();
 			string path = Path.Combine(dir, "page.html");
-			Answer(() => Click(main, "menuItem9"), SaveAs(path));
+			File.WriteAllText(path, "old page");
+			Answer(() => Click(main, "menuItem9"), SaveAs(path), Overwrite);
 			Assert.Equal("<HTML><HEAD><TITLE>Chapter 1</TITLE><style type=\"text/css\"><!--.style1 {font-family: Verdana;font-size: 14px;color: Yellow;font-weight: bold;} .style2 {color: #0000FF}--></style>"
 				+ Body + "<p align=\"right\" class=\"style2 \"><strong><a href=\"a.htm\" target=\"_self\">Back</a>&lt;&lt;&lt;&gt;&gt;<a href=\"c.htm\" target=\"_self\">Next</a></strong></p>"
 				+ "</BODY></HTML>" + Environment.NewLine, File.ReadAllText(path));
