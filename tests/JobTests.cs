@@ -105,16 +105,12 @@ namespace htmlbookmaker.Tests
 		}
 
 		/// <summary>
-		/// Answers the prompt that asks whether to overwrite the file chosen.
+		/// Answers a window with its button of this text: "Cancel" in the Save dialog, "OK" in
+		/// the prompt that asks whether to overwrite the file chosen.
 		/// </summary>
-		private static void Overwrite(Form prompt)
+		private static Action<Form> Press(string text)
 		{
-			All(prompt).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-		}
-
-		private static void Cancel(Form dialog)
-		{
-			All(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+			return dialog => All(dialog).OfType<Button>().First(b => b.Text == text).PerformClick();
 		}
 
 		/// <summary>
@@ -200,9 +196,9 @@ namespace htmlbookmaker.Tests
 
 			string path = Path.Combine(dir, "links.html");
 			File.WriteAllText(path, "old page");
-			Answer(Get<Button>(page, "button2").PerformClick, Cancel);
+			Answer(Get<Button>(page, "button2").PerformClick, Press("Cancel"));
 			Assert.Equal("old page", File.ReadAllText(path));
-			Answer(Get<Button>(page, "button2").PerformClick, SaveAs(path), Overwrite);
+			Answer(Get<Button>(page, "button2").PerformClick, SaveAs(path), Press("OK"));
 			Assert.Equal("<HTML><HEAD><TITLE>My links</TITLE><style type=\"text/css\"><!--.style1 {font-family: Verdana;font-size: 12px;color: Blue;font-weight: bold;}--></style></HEAD>"
 				+ "<BODY bgcolor=White><p align=center><Font color=Red size=4>Favourites</FONT>"
 				+ "<p align=\"left\" class=\"style1 \"><strong><a href=\"a.htm\" target=\"_self\" class=\"style1\">Home</a></strong></p><br>\n"
@@ -228,9 +224,9 @@ namespace htmlbookmaker.Tests
 			Form1 main = FillMain();
 			string path = Path.Combine(dir, "page.html");
 			File.WriteAllText(path, "old page");
-			Answer(() => Click(main, "menuItem3"), Cancel);
+			Answer(() => Click(main, "menuItem3"), Press("Cancel"));
 			Assert.Equal("old page", File.ReadAllText(path));
-			Answer(() => Click(main, "menuItem3"), SaveAs(path), Overwrite);
+			Answer(() => Click(main, "menuItem3"), SaveAs(path), Press("OK"));
 			Assert.Equal("<HTML><HEAD><TITLE>Chapter 1</TITLE><style type=\"text/css\"><!--.style1 {font-family: Verdana;font-size: 14px;color: Yellow;font-weight: bold;}--></style>"
 				+ Body + "</BODY></HTML>" + Environment.NewLine, File.ReadAllText(path));
 		}
@@ -241,7 +237,7 @@ namespace htmlbookmaker.Tests
 			Form1 main = FillMain();
 			string path = Path.Combine(dir, "page.html");
 			File.WriteAllText(path, "old page");
-			Answer(() => Click(main, "menuItem9"), SaveAs(path), Overwrite);
+			Answer(() => Click(main, "menuItem9"), SaveAs(path), Press("OK"));
 			Assert.Equal("<HTML><HEAD><TITLE>Chapter 1</TITLE><style type=\"text/css\"><!--.style1 {font-family: Verdana;font-size: 14px;color: Yellow;font-weight: bold;} .style2 {color: #0000FF}--></style>"
 				+ Body + "<p align=\"right\" class=\"style2 \"><strong><a href=\"a.htm\" target=\"_self\">Back</a>&lt;&lt;&lt;&gt;&gt;<a href=\"c.htm\" target=\"_self\">Next</a></strong></p>"
 				+ "</BODY></HTML>" + Environment.NewLine, File.ReadAllText(path));
