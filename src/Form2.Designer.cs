@@ -23,7 +23,7 @@ namespace htmlbookmaker
 			this.ClientSize = new Size(380, 176);
 			this.Text = "About";
 			this.Controls.AddRange(new Control[] { this.pictureBox1, this.groupBox1, this.linkLabel1, this.button1 });
-			this.Load += new EventHandler(this.Form11_Load);
+			this.Load += new EventHandler(this.Form2_Load);
 		}
 	}
 }

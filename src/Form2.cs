@@ -57,7 +57,7 @@ namespace htmlbookmaker
 			System.Diagnostics.Process.Start("http://www.zenbefen.example/softwares/wibwiz.html");
 		}
 
-		private void Form11_Load(object sender, System.EventArgs e)
+		private void Form2_Load(object sender, System.EventArgs e)
 		{
 
 
