@@ -133,9 +133,7 @@ namespace htmlbookmaker
 
 			string backgroundColor = listBox1.Text;
 			string textColor = listBox2.Text;
-			string bold = listBox4.Text;
 			string textsize = listBox3.Text;
-			string underline = listBox5.Text;
 			string paratype = listBox6.Text;
 			string divtype = listBox7.Text;
 
@@ -345,9 +343,7 @@ namespace htmlbookmaker
 
 				string backgroundColor = listBox1.Text;
 				string textColor = listBox2.Text;
-				string bold = listBox4.Text;
 				string textsize = listBox3.Text;
-				string underline = listBox5.Text;
 				string paratype = listBox6.Text;
 				string divtype = listBox7.Text;
 
@@ -439,9 +435,7 @@ namespace htmlbookmaker
 
 			string backgroundColor = listBox1.Text;
 			string textColor = listBox2.Text;
-			string bold = listBox4.Text;
 			string textsize = listBox3.Text;
-			string underline = listBox5.Text;
 			string paratype = listBox6.Text;
 			string divtype = listBox7.Text;
 

@@ -145,9 +145,7 @@ namespace  htmlbookmaker
 
 			string backgroundColor = listBox1.Text;
 			string textColor = listBox2.Text;
-			string bold = listBox4.Text;
 			string textsize = listBox3.Text;
-			string underline = listBox5.Text;
 			string paratype = listBox6.Text;
 
 
