@@ -19,7 +19,7 @@ namespace htmlbookmaker
 		/// Body markup built from the rich text box. It is reset to empty at the start of each save
 		/// or preview, so earlier text never carries over.
 		/// </summary>
-		private string array;
+		private string bodyMarkup;
 		private System.Windows.Forms.ContextMenu contextMenu1;
 		private System.Windows.Forms.MenuItem menuItem24;
 		private System.Windows.Forms.MenuItem menuItem25;
@@ -169,12 +169,12 @@ namespace htmlbookmaker
 			
 			// An empty box gives no lines, which leaves the body empty. For example, lines "Hi"
 			// and "There" become "Hi<br>\nThere<br>\n".
-			string[] i = richTextBox2.Lines;
+			string[] lines = richTextBox2.Lines;
 
-			array = "";
-			foreach(string line in i)
+			bodyMarkup = "";
+			foreach(string line in lines)
 			{
-				array+= line + "<br>\n";
+				bodyMarkup+= line + "<br>\n";
 			}
 
 
@@ -191,7 +191,7 @@ namespace htmlbookmaker
 			StreamWriter asstream=new StreamWriter(f1.FileName,false); 
 			// Order matters here. The style must sit inside HEAD before head5 closes it, and the
 			// span closes before the div, which closes before BODY.
-			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+array+"</span></div>"+head10+head8 );     
+			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+bodyMarkup+"</span></div>"+head10+head8 );     
 			// Close releases the file; until then other programs may see it locked or incomplete.
 			asstream.Flush(); 
 			asstream.Close();
@@ -382,12 +382,12 @@ namespace htmlbookmaker
 				
 
 
-				string[] i = richTextBox2.Lines;
+				string[] lines = richTextBox2.Lines;
 
-				array = "";
-				foreach(string line in i)
+				bodyMarkup = "";
+				foreach(string line in lines)
 				{
-					array+= line + "<br>\n";
+					bodyMarkup+= line + "<br>\n";
 				}
 
 
@@ -402,7 +402,7 @@ namespace htmlbookmaker
 				// This relative path is resolved against the current working directory, as is the
 				// delete above.
 				StreamWriter asstream=new StreamWriter("test/test.html",true); 
-				asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+array+"</span></div>"+backnext+head10+head8 );     
+				asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+bodyMarkup+"</span></div>"+backnext+head10+head8 );     
 				asstream.Flush(); 
 				asstream.Close();
 				
@@ -474,12 +474,12 @@ namespace htmlbookmaker
 				
 
 
-			string[] i = richTextBox2.Lines;
+			string[] lines = richTextBox2.Lines;
 
-			array = "";
-			foreach(string line in i)
+			bodyMarkup = "";
+			foreach(string line in lines)
 			{
-				array+= line + "<br>\n";
+				bodyMarkup+= line + "<br>\n";
 			}
 
 
@@ -494,7 +494,7 @@ namespace htmlbookmaker
 			StreamWriter asstream=new StreamWriter(f1.FileName,false); 
 			// The back/next links follow the closed div, so they sit below the body text, right
 			// aligned.
-			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+array+"</span></div>"+backnext+head10+head8 );     
+			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+bodyMarkup+"</span></div>"+backnext+head10+head8 );     
 			asstream.Flush(); 
 			asstream.Close();
 

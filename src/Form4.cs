@@ -14,7 +14,7 @@ namespace  htmlbookmaker
 
 		
 		
-		public  string array;
+		public  string linkMarkup;
 		/// <summary>
 		/// Holds one complete paragraph of markup per added link, in the order added; button2
 		/// writes them out.
@@ -187,10 +187,10 @@ namespace  htmlbookmaker
 			
 
 			// Each paragraph is followed by a line break, which adds a gap between links.
-			array = "";
+			linkMarkup = "";
 			foreach(string line in url)
 			{
-				array+= line + "<br>\n";
+				linkMarkup+= line + "<br>\n";
 			}
 
 
@@ -203,7 +203,7 @@ namespace  htmlbookmaker
 
 			
 			StreamWriter asstream=new StreamWriter(f1.FileName,false); 
-			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head5+head9+paragra+head11+textBox2.Text+head13+array+head10+head8 );     
+			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head5+head9+paragra+head11+textBox2.Text+head13+linkMarkup+head10+head8 );     
 			asstream.Flush(); 
 			asstream.Close();
 
