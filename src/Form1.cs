@@ -188,13 +188,13 @@ namespace htmlbookmaker
 
 			
 			
-			StreamWriter asstream=new StreamWriter(f1.FileName,false); 
+			StreamWriter writer=new StreamWriter(f1.FileName,false); 
 			// Order matters here. The style must sit inside HEAD before head5 closes it, and the
 			// span closes before the div, which closes before BODY.
-			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+bodyMarkup+"</span></div>"+head10+head8 );     
+			writer.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+bodyMarkup+"</span></div>"+head10+head8 );     
 			// Close releases the file; until then other programs may see it locked or incomplete.
-			asstream.Flush(); 
-			asstream.Close();
+			writer.Flush(); 
+			writer.Close();
 
 
 
@@ -401,10 +401,10 @@ namespace htmlbookmaker
 				
 				// This relative path is resolved against the current working directory, as is the
 				// delete above.
-				StreamWriter asstream=new StreamWriter("test/test.html",true); 
-				asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+bodyMarkup+"</span></div>"+backnext+head10+head8 );     
-				asstream.Flush(); 
-				asstream.Close();
+				StreamWriter writer=new StreamWriter("test/test.html",true); 
+				writer.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+bodyMarkup+"</span></div>"+backnext+head10+head8 );     
+				writer.Flush(); 
+				writer.Close();
 				
 
 				// Opens the file with its associated program; failures here land in the catch
@@ -491,12 +491,12 @@ namespace htmlbookmaker
 			
 
 			
-			StreamWriter asstream=new StreamWriter(f1.FileName,false); 
+			StreamWriter writer=new StreamWriter(f1.FileName,false); 
 			// The back/next links follow the closed div, so they sit below the body text, right
 			// aligned.
-			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+bodyMarkup+"</span></div>"+backnext+head10+head8 );     
-			asstream.Flush(); 
-			asstream.Close();
+			writer.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head15+head5+head9+paragra+head11+textBox2.Text+head13+divloca+head12+bodyMarkup+"</span></div>"+backnext+head10+head8 );     
+			writer.Flush(); 
+			writer.Close();
 
 
 

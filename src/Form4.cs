@@ -202,10 +202,10 @@ namespace  htmlbookmaker
 			
 
 			
-			StreamWriter asstream=new StreamWriter(f1.FileName,false); 
-			asstream.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head5+head9+paragra+head11+textBox2.Text+head13+linkMarkup+head10+head8 );     
-			asstream.Flush(); 
-			asstream.Close();
+			StreamWriter writer=new StreamWriter(f1.FileName,false); 
+			writer.WriteLine( head1+head2+head3+textBox1.Text+head4+head14+head5+head9+paragra+head11+textBox2.Text+head13+linkMarkup+head10+head8 );     
+			writer.Flush(); 
+			writer.Close();
 
 		
 
