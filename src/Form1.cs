@@ -228,8 +228,7 @@ namespace htmlbookmaker
 			}
 			catch(System.Exception ed)
 			{
-				string errmessage = ed.Message;
-				MessageBox.Show(errmessage);
+				MessageBox.Show(ed.Message);
 			}
 
 
@@ -416,8 +415,7 @@ namespace htmlbookmaker
 
 			catch(System.Exception ed)
 			{
-				string errmessage = ed.Message;
-				MessageBox.Show(errmessage);
+				MessageBox.Show(ed.Message);
 			}
 
 
