@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using htmlbookmaker;
 using Xunit;
 
 // Forms and the working directory are shared by the whole process.
